@@ -17,8 +17,8 @@ namespace Telrerix.NET.SetupLibrary
             {
                 string path = Context.Parameters["path"];
 
-                string[] directory = Directory.GetDirectories(path);
-                foreach (string d in directory)
+                string[] directories = Directory.GetDirectories(path);
+                foreach (string d in directories)
                 {
                     // Recursive, so subfolders are removed even when not empty.
                     Directory.Delete(d, true);
